@@ -55,7 +55,7 @@ namespace MFI_CS2
         }
 
         public int GetEm_Ma(int pattern) {
-            return em_Ma[pattern];
+            return em_Ma[pattern - 1];
         }
 
         public Double getEm_Ma_At(int index)

@@ -45,5 +45,30 @@ namespace MFI_CS2.Tests
                     new[] { grid[0, 0].Value, grid[1, 0].Value, grid[0, 1].Value, grid[1, 1].Value });
             }
         }
+
+        // Pairs for which 補間開始 offers Types 11, 6 and 13 as F1 to F3.
+        static readonly double[] Falling = { 1.419, 3.239, 5.874, 1.346, 24.327, 0.769, 100.742, 0.526, 417.191, 0.52, 1727.665, 0.417 };
+
+        static Mfi_cs2 LeastSquares(params double[] xy)
+        {
+            var form = Open(xy);
+            Get<RadioButton>(form, "最小二乗法Radio").Checked = true;
+            Get<Button>(form, "MFI_Button").PerformClick();
+            return form;
+        }
+
+        [Fact]
+        public void GraphOfType13ThatDoesNotFitShowsNoCoefficients()
+        {
+            using (var form = LeastSquares(Falling))
+            {
+                Assert.Equal("13", Text(form, "Type2_Label"));
+                Get<RadioButton>(form, "F3_radioButton").Checked = true;
+                Get<Button>(form, "GraphButton").PerformClick();
+
+                Assert.Equal(-1, Get<MFI_Calcu>(form, "cal").Ma);
+                Assert.Equal("", Text(form, "AA_Label"));
+            }
+        }
     }
 }

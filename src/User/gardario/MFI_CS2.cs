@@ -566,6 +566,7 @@ namespace MFI_CS2
 			this.X_TextBox.Name = "X_TextBox";
 			this.X_TextBox.Size = new System.Drawing.Size(60, 19);
 			this.X_TextBox.TabIndex = 36;
+			this.X_TextBox.MouseClick += new System.Windows.Forms.MouseEventHandler(this.X_TextBox_MouseClick);
 			// 
 			// Y_Label
 			// 
