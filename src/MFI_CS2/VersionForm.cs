@@ -1,7 +1,6 @@
 namespace MFI_CS2
 {
 	using System.Reflection;
-	using System.Windows.Forms;
 	/// <summary>
 	/// バージョン情報ダイアログです。
 	/// </summary>
