@@ -194,10 +194,7 @@ namespace MFI_CS2.Tests
         {
             using (var form = FitAndReset("試験1"))
             {
-                string file = System.IO.Path.GetTempFileName();
-                FileIO.dataTextFileOut(file, Get<MFI_Final>(form, "final"));
-                string text = System.Text.Encoding.GetEncoding("Shift_JIS").GetString(System.IO.File.ReadAllBytes(file));
-                System.IO.File.Delete(file);
+                string text = RuleTests.Save(Get<MFI_Final>(form, "final"));
 
                 Assert.Contains("実験式名:(1)-P14 = 試験1", text);
                 Assert.Contains("[実験式] : Y = aX + b", text);

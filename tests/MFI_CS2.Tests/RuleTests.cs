@@ -17,6 +17,16 @@ namespace MFI_CS2.Tests
             return list;
         }
 
+        // What 終了 saves for these records, read back as Shift_JIS bytes.
+        internal static string Save(MFI_Final final)
+        {
+            string file = System.IO.Path.GetTempFileName();
+            FileIO.dataTextFileOut(file, final);
+            string text = System.Text.Encoding.GetEncoding("Shift_JIS").GetString(System.IO.File.ReadAllBytes(file));
+            System.IO.File.Delete(file);
+            return text;
+        }
+
         [Fact]
         public void SortingOrdersByXAndKeepsEachYWithItsX()
         {
@@ -60,11 +70,7 @@ namespace MFI_CS2.Tests
                 r.Copy_aa(cal);
                 final.AddList(r);
             }
-            string file = System.IO.Path.GetTempFileName();
-            FileIO.dataTextFileOut(file, final);
-            string[] parts = System.Text.Encoding.GetEncoding("Shift_JIS").GetString(System.IO.File.ReadAllBytes(file))
-                .Split(new[] { "実験式名" }, StringSplitOptions.RemoveEmptyEntries);
-            System.IO.File.Delete(file);
+            string[] parts = Save(final).Split(new[] { "実験式名" }, StringSplitOptions.RemoveEmptyEntries);
 
             Assert.Equal(5, parts.Length);
             foreach (string p in parts.Take(4))
