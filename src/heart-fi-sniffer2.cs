@@ -228,7 +228,6 @@ namespace MFI_CS2
                     em = Step5(n, j, cal);
                     if (Step6(em))
                     {
-                        e = 1;
                         cal.em_Value[e - 1] = em;
                         cal.em_Ma[e - 1] = j;
                         cal.Pattern = e;
@@ -563,7 +562,7 @@ namespace MFI_CS2
             int kknn = 0;
             if (n == 2)
             {
-                kknn = 0;
+                kknn = 1;
             }
             else
             {
@@ -848,15 +847,11 @@ namespace MFI_CS2
             {
                 Double x = org_xy.GetOrgXY_At(kknn - 1).My_X;
                 Double y = org_xy.GetOrgXY_At(kknn - 1).My_Y;
+                if (x == Xcc) continue; // (X-XC)/(Y-YC) is 0/0 at the centre point (XC, YC)
                 m_Vv[0, kknn] = 1;
                 m_Vv[1, kknn] = x;
-                if (x == 0)
-                { a = 1; }
-                else
-                {
-                    a = x / y;
-                    if (y == 0) Max = -1;
-                }
+                a = (x - Xcc) / (y - Ycc);
+                if (y == Ycc) Max = -1;
                 m_yc[kknn - 1] = a;
             }
             return cal;
@@ -956,10 +951,11 @@ namespace MFI_CS2
                 if (b1 == 0) Max = -1;
                 Double b0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
                 if (org_xy.GetOrgXY_At(kknn - 1).My_Y == 0) Max = -1;
+                if (b1 == Xcc) continue; // (X-XC)/(Y-YC) is 0/0 at the centre point (XC, YC)
                 m_Vv[0, kknn] = 1;
                 m_Vv[1, kknn] = Math.Log10(org_xy.GetOrgXY_At(kknn - 1).My_X);
-                Double D1 = b1 - Xcc * (Math.Pow(10, 6));
-                Double D2 = b0 - Ycc * (Math.Pow(10, 6));
+                Double D1 = (b1 - Xcc) * (Math.Pow(10, 6));
+                Double D2 = (b0 - Ycc) * (Math.Pow(10, 6));
                 if (b1 == 0)
                 {
                     a = 1;
@@ -1247,7 +1243,7 @@ namespace MFI_CS2
             for (int kknn = 0; ma >= kknn; kknn++)
             {
                 Double i = cal.getAa_At(kknn);
-                if (rr2 == 0)
+                if (rr2 == 0 && kknn > 0)
                 {
                     rr1 = 0;
                 }
@@ -1266,7 +1262,7 @@ namespace MFI_CS2
             for (int kknn = 0; ma >= kknn; kknn++)
             {
                 Double i = cal.getAa_At(kknn);
-                if (rr2 == 0)
+                if (rr2 == 0 && kknn > 0)
                 {
                     rr1 = 0;
                 }

@@ -22,6 +22,10 @@ namespace MFI_CS2{
             By_min = GetBaseY_min(mm);
             By_max = GetBaseY_max(mm);
 
+            //全データが同じ値で幅がゼロになる場合は両側に広げる
+            if (Bx_max == Bx_min){ Bx_min -= 1; Bx_max += 1; }
+            if (By_max == By_min){ By_min -= 1; By_max += 1; }
+
             mm.m_Xmax = Bx_max;
             mm.m_Xmin = Bx_min;
             mm.m_Ymax = By_max;
@@ -413,7 +417,7 @@ namespace MFI_CS2{
 
             if (mm.m_LogX){
                 Mag_x_Data = 1 / mm.m_Xmin;
-                diff_x = Math.Log10((mm.m_Xmax - mm.m_Xmin) * Mag_x_Data);
+                diff_x = Math.Log10(mm.m_Xmax * Mag_x_Data);
             }
             else{
                 diff_x = mm.m_Xmax - mm.m_Xmin;
@@ -422,7 +426,7 @@ namespace MFI_CS2{
            
             if (mm.m_LogY){
                 Mag_y_Data = 1 / mm.m_Ymin;
-                diff_y = Math.Log10((mm.m_Ymax - mm.m_Ymin) * Mag_y_Data);
+                diff_y = Math.Log10(mm.m_Ymax * Mag_y_Data);
             }
             else{
                 diff_y = mm.m_Ymax - mm.m_Ymin;
@@ -827,10 +831,11 @@ namespace MFI_CS2{
                 while (j < MaxCount - 1){
                     j++;
                     pt1 = GetPoint(zero_pt, mm, mg, gx1, gy1);
+                    double gy0 = gy1;
                     gx1 = graph_list.getGraphXY_At(j).My_Gx;
                     gy1 = graph_list.getGraphXY_At(j).My_Gy;
 
-                    if (gy1 < mm.m_Ymax && gy1 > mm.m_Ymin){
+                    if (gy0 < mm.m_Ymax && gy0 > mm.m_Ymin && gy1 < mm.m_Ymax && gy1 > mm.m_Ymin){
                         Point pt2 = GetPoint(zero_pt, mm, mg, gx1, gy1);
                         g.DrawLine(Pen2, pt1, pt2);
                     }

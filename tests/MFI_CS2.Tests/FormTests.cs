@@ -86,6 +86,14 @@ namespace MFI_CS2.Tests
                     Texts(form, "Type0_Label", "em0_Label", "ma0_Label", "Type1_Label", "em1_Label", "ma1_Label",
                         "Type2_Label", "em2_Label", "ma2_Label"));
             }
+
+            // y = 10^x passes the test first as Type 6 (log Y in X), and F1 draws that type.
+            using (var form = LeastSquares(1, 10, 2, 100, 3, 1000, 4, 10000, 5, 100000))
+            {
+                Assert.Equal(new[] { "6", "0.000000", "2", "" }, Texts(form, "Type0_Label", "em0_Label", "ma0_Label", "Type1_Label"));
+                Click(form, "GraphButton");
+                Assert.Equal(new[] { "b = 1.000000", "c = 0.000000" }, Texts(form, "BB_Label", "CC_Label"));
+            }
         }
 
         [Fact]
@@ -126,7 +134,7 @@ namespace MFI_CS2.Tests
         }
 
         [Fact]
-        public void ManualType6FitsAnExponential()
+        public void ManualTypeFitsItsFormula()
         {
             // y = 10^(0.2x + 0.1)
             using (var form = LeastSquares(1, 1.9952623149688797, 2, 3.1622776601683795, 3, 5.011872336272724,
@@ -135,6 +143,19 @@ namespace MFI_CS2.Tests
                 Get<ComboBox>(form, "F_comboBox").SelectedIndex = 6;
 
                 Assert.Equal(new[] { "b = 0.200000", "c = 0.100000" }, Texts(form, "BB_Label", "CC_Label"));
+            }
+
+            // On y = 2x + 1, (X - XC)/(Y - YC) is 1/2 at every point but the centre (2, 5).
+            using (var form = LeastSquares(Line))
+            {
+                foreach (int type in new[] { 7, 12 })
+                {
+                    Get<ComboBox>(form, "F_comboBox").SelectedIndex = type;
+
+                    Assert.Equal(new[] { "a = 0.000000", "b = 0.500000", "XC = 2.000000", "YC = 5.000000" },
+                        Texts(form, "AA_Label", "BB_Label", "CC_Label", "DD_Label"));
+                    Assert.Equal("21.0000", Calculate(form, "10"));
+                }
             }
         }
 

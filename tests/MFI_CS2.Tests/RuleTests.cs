@@ -1,10 +1,11 @@
 using System;
+using System.Drawing;
 using System.Linq;
 using Xunit;
 
 namespace MFI_CS2.Tests
 {
-    // The rules under the jobs: the data list, the formula names and the saved file.
+    // The rules under the jobs: the data list, the fits, the graph paper, the formula names and the saved file.
     public class RuleTests
     {
         static DataList List(params double[] xy)
@@ -45,6 +46,62 @@ namespace MFI_CS2.Tests
             var list = List(xs.SelectMany(x => new[] { x, 1.0 }).ToArray());
 
             Assert.Equal(expected, list.PI_Check(xs.Length));
+        }
+
+        [Fact]
+        public void EqualizingLogSpacedXStepsByTheMeanRatio()
+        {
+            var list = List(1, 1, 2, 1.301, 10, 2, 100, 3, 1000, 4);
+            list.Equlized_YA(5, 2);
+
+            // The mean ratio is 1000^(1/4).
+            Assert.Equal(new[] { 1, 5.623413, 31.622777, 177.827941, 1000 },
+                Enumerable.Range(0, 5).Select(i => Math.Round(list.GetOrgXY_At(i).My_Xa, 6)));
+        }
+
+        [Fact]
+        public void Type8FitsTwoPoints()
+        {
+            var list = List(0.01, 1, 100, 100);
+            list.Equlized_YA(2, 1);
+            var cal = new MFI_Calcu();
+            cal.Select_G(8, cal, list);
+
+            Assert.Equal(1, cal.Max);
+            Assert.Equal(0.990099, cal.Cn, 6);
+        }
+
+        [Fact]
+        public void GraphScaleOfEqualValuesKeepsAWidth()
+        {
+            var mm = new Graph_Func().Set_GraphScale(List(1, 5, 2, 5, 3, 5));
+            Assert.Equal(new[] { 4.0, 6 }, new[] { mm.m_Ymin, mm.m_Ymax });
+
+            mm = new Graph_Func().Set_GraphScale(List(10, 1, 10, 2, 10, 3));
+            Assert.Equal(new[] { 9.0, 11 }, new[] { mm.m_Xmin, mm.m_Xmax });
+        }
+
+        [Fact]
+        public void CurveIsDrawnOnlyInsideTheYRange()
+        {
+            // Y 0 to 10 is pixel rows 150 to 50; the curve leaves the range at x = 2 and comes back.
+            var mm = new MaxMin_Data { m_Xmax = 10, m_Ymax = 10 };
+            var curve = new GraphList();
+            foreach (double[] p in new[] { new[] { 0.0, 5 }, new[] { 1.0, 5 }, new[] { 2.0, 50 }, new[] { 3.0, 5 }, new[] { 4.0, 5 } })
+            {
+                curve.add_GraphXY(new GraphXY(p[0], p[1]));
+            }
+            using (var bmp = new Bitmap(100, 200))
+            {
+                using (var g = Graphics.FromImage(bmp))
+                {
+                    new Graph_Func().DrawAppGraph(g, new Point(0, 150), new Mag_Data { m_MagX = 10, m_MagY = 10 }, mm, List(1, 5), curve);
+                }
+                Func<int, int, bool> red = (x, y) => bmp.GetPixel(x, y).ToArgb() == Color.Red.ToArgb();
+
+                Assert.True(red(35, 100));
+                Assert.DoesNotContain(Enumerable.Range(0, 100).SelectMany(x => Enumerable.Range(0, 50).Select(y => new[] { x, y })), p => red(p[0], p[1]));
+            }
         }
 
         [Fact]

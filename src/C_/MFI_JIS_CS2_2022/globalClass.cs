@@ -267,7 +267,7 @@ namespace MFI_CS2
 
             for (int j = 1; j <= (n - 2); j++)
             {
-                double Xa = OrgXY[0].My_Xa + Ra * j;
+                double Xa = OrgXY[0].My_Xa * System.Math.Pow(Ra, j);
                 OrgXY[j].My_Xa = Xa;
             }
         }

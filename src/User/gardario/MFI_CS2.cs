@@ -960,7 +960,7 @@ namespace MFI_CS2
 			this.org_xy.RemoveOrgXY_All();
 			int dataNum;
 			dataNum = this.dataGridViewEx.RowCount;
-			if (dataNum <= 2)														//データが2以下だった場合
+			if (dataNum <= (2 + 1))														//データが2以下だった場合
 			{
 				System.Windows.Forms.MessageBox.Show("少なくとも、3組以上データを入力して下さい！", "エラー", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				this.DialogResult = System.Windows.Forms.DialogResult.Cancel;
@@ -1010,7 +1010,7 @@ namespace MFI_CS2
 
 			rowIndex = e.RowIndex;
 			lastcount = this.dataGridViewEx.RowCount - 1;
-			if (rowIndex >= 0 && lastcount > 0)
+			if (rowIndex >= 0 && lastcount > rowIndex)
 			{
 				if (MessageBox.Show(String.Format("マウス指定列 [ {0} ] のデータを削除しますか？", rowIndex + 1), "データ削除",
 					MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
@@ -1107,6 +1107,7 @@ namespace MFI_CS2
 
 			// ビットマップの作成
 			Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
+			if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
 			pictureBox1.Image = bmp;
 
 			// 作成したビットマップからグラフィックを取得
@@ -1133,6 +1134,7 @@ namespace MFI_CS2
 		private void Graph_Clear()
 		{
 			Bitmap bmp = new Bitmap(this.pictureBox1.Width, this.pictureBox1.Height);
+			if (this.pictureBox1.Image != null) this.pictureBox1.Image.Dispose();
 			this.pictureBox1.Image = bmp;
 			Graphics graph = Graphics.FromImage(this.pictureBox1.Image);
 
@@ -1265,6 +1267,8 @@ namespace MFI_CS2
 			}
 
 			g2.DrawImage(bmp, 0, 0);
+			bmp.Dispose();
+			g2.Dispose();
 		}
 
 		private Bitmap Disp_F14(MFI_Calcu cal)
@@ -1611,7 +1615,7 @@ namespace MFI_CS2
 					DD_Label.Text = "d = " + cal.getAa_At(2).ToString("0.000000");
 					EE_Label.Text = "e = " + cal.getAa_At(1).ToString("0.000000");
 					FF_Label.Text = "f = " + cal.getAa_At(0).ToString("0.000000");
-					bmp = MFI_CS2.Properties.Resources.F9_5;
+					bmp = MFI_CS2.Properties.Resources.F10_5;
 					break;
 			}
 
@@ -1767,6 +1771,7 @@ namespace MFI_CS2
 			{
 				SetMfiRecord();
 			}
+			m_mfi = false;
 			if (final.CountList() > 0)
 			{
 				if (MessageBox.Show("補間データをファイルに落としますか？",
