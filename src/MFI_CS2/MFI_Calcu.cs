@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Windows.Forms;
 
 namespace MFI_CS2
 {
@@ -70,7 +69,6 @@ namespace MFI_CS2
 
         public void Cal_2(DataList org_xy)
         {
-            #region
             int u = 1;
             int v = 0;
             int nn = org_xy.Count_OrgXY();
@@ -80,7 +78,7 @@ namespace MFI_CS2
                 u = u + 1;
             } while (v > 1);
 
-            int n0 = (int)(nn / 2);
+            int n0 = nn / 2;
             Double p1 = 0, q1 = 0, p2 = 0, q2 = 0;
             for (int i = 1; i <= n0; i++)
             {
@@ -98,12 +96,10 @@ namespace MFI_CS2
             b = (q1 - a * p1) / n0;
             m_aa.Insert(0, a);
             m_aa.Insert(1, b);
-            #endregion
         }
 
         public void Step_1(int n, MFI_Calcu cal, DataList org_xy)
         {
-            #region
             cal = Step_2(n, cal, org_xy);
             cal.em_fomular.m_Em0 = 9999;
             cal.em_fomular.m_Em1 = 9999;
@@ -123,7 +119,6 @@ namespace MFI_CS2
                 cal.em_fomular.m_Em0 = cal.em_Value[cal.Pattern - 1];
                 return;
             }
-            #endregion
         }
 
         public EM_Data Get_minEm(MFI_Calcu cal)
@@ -174,21 +169,20 @@ namespace MFI_CS2
 
         public MFI_Calcu Step_2(int n, MFI_Calcu cal, DataList org_xy)
         {
-            Double p1 = 0;
             cal.Ma = 0;
             cal.Pattern = 0;
             for (int i = 0; i < 13; i++)
             {
                 cal.em_Value[i] = 999999.9;
             }
-            p1 = org_xy.PI_Check(n);
-            org_xy.Equlized_YA(n, (int)p1);
-            cal = Step_3to9(n, (int)p1, cal, org_xy);
+            int p1 = org_xy.PI_Check(n);
+            org_xy.Equlized_YA(n, p1);
+            cal = Step_3to9(n, p1, cal, org_xy);
             if (cal.Pattern == 0)
             {
-                p1 = Math.Abs((Int32)p1 - 2) + 1;
-                org_xy.Equlized_YA(n, (int)p1);
-                cal = Step_3to9(n, (int)p1, cal, org_xy);
+                p1 = Math.Abs(p1 - 2) + 1;
+                org_xy.Equlized_YA(n, p1);
+                cal = Step_3to9(n, p1, cal, org_xy);
             }
             else
             {
@@ -329,9 +323,7 @@ namespace MFI_CS2
 
             for (int i = 0; i <= (n - 2); i++)
             {
-                Double q1 = cal.m_yb[i + 1];
-                Double p1 = cal.m_yb[i];
-                m_em[0, i] = (q1 - p1);
+                m_em[0, i] = cal.m_yb[i + 1] - cal.m_yb[i];
             }
 
             for (int j = 1; j <= ma; j++)
@@ -355,7 +347,6 @@ namespace MFI_CS2
 
         private bool Step6(Double em)
         {
-            #region
             Double em_alpha = 0.01;
             if (em < em_alpha)
             {
@@ -365,7 +356,6 @@ namespace MFI_CS2
             {
                 return false;
             }
-            #endregion
         }
 
         public MFI_Calcu Final_Step(int ftype, MFI_Calcu cal, DataList org_xy)
@@ -410,11 +400,9 @@ namespace MFI_CS2
             else { max = n - 3; }
             if (cal.Pattern == 9) { max = 2; }
             else if (max >= 5) { max = 5; }
-            kknn = 0;
             while (n > kknn)
             {
-                Double i = org_xy.GetOrgXY_At(kknn).My_Ya;
-                cal.m_yb[kknn] = i;
+                cal.m_yb[kknn] = org_xy.GetOrgXY_At(kknn).My_Ya;
                 kknn++;
             }
             cal.Max = max;
@@ -429,11 +417,9 @@ namespace MFI_CS2
             else { max = n - 3; }
             if (cal.Pattern == 10) { max = 2; }
             if (max >= 5) { max = 5; }
-            kknn = 0;
             while (n > kknn)
             {
-                Double i = org_xy.GetOrgXY_At(kknn).My_Ya;
-                cal.m_yb[kknn] = (Double)(1 / i);
+                cal.m_yb[kknn] = 1 / org_xy.GetOrgXY_At(kknn).My_Ya;
                 kknn++;
             }
             cal.Max = max;
@@ -446,11 +432,9 @@ namespace MFI_CS2
             int max = 0;
             if (n <= 3) max = 1;
             else max = 2;
-            kknn = 0;
             while (n > kknn)
             {
-                Double i = (org_xy.GetOrgXY_At(kknn).My_Xa) * (org_xy.GetOrgXY_At(kknn).My_Ya);
-                cal.m_yb[kknn] = i;
+                cal.m_yb[kknn] = org_xy.GetOrgXY_At(kknn).My_Xa * org_xy.GetOrgXY_At(kknn).My_Ya;
                 kknn++;
             }
             cal.Max = max;
@@ -463,12 +447,9 @@ namespace MFI_CS2
             int max = 0;
             if (n <= 3) max = 1;
             else max = 2;
-            kknn = 0;
             while (n > kknn)
             {
-                Double i1 = org_xy.GetOrgXY_At(kknn).My_Ya;
-                Double mm = (Math.Pow(org_xy.GetOrgXY_At(kknn).My_Xa, 2)) * i1;
-                cal.m_yb[kknn] = mm;
+                cal.m_yb[kknn] = Math.Pow(org_xy.GetOrgXY_At(kknn).My_Xa, 2) * org_xy.GetOrgXY_At(kknn).My_Ya;
                 kknn++;
             }
             cal.Max = max;
@@ -482,12 +463,9 @@ namespace MFI_CS2
 
             if (n <= 3) max = 1;
             else max = 2;
-            kknn = 0;
             while (n > kknn)
             {
-                Double i1 = org_xy.GetOrgXY_At(kknn).My_Ya;
-                Double i = org_xy.GetOrgXY_At(kknn).My_Xa;
-                cal.m_yb[kknn] = i / i1;
+                cal.m_yb[kknn] = org_xy.GetOrgXY_At(kknn).My_Xa / org_xy.GetOrgXY_At(kknn).My_Ya;
                 kknn++;
             }
             cal.Max = max;
@@ -500,19 +478,15 @@ namespace MFI_CS2
             int max = 0;
             if (n <= 3) max = 1;
             else max = 2;
-            kknn = 0;
             while (n > kknn)
             {
-                Double i;
                 if (org_xy.GetOrgXY_At(kknn).My_Ya < 0)
                 {
-                    i = -org_xy.GetOrgXY_At(kknn).My_Ya;
-                    cal.m_yb[kknn] = -(Math.Log10(i));
+                    cal.m_yb[kknn] = -(Math.Log10(-org_xy.GetOrgXY_At(kknn).My_Ya));
                 }
                 else
                 {
-                    i = org_xy.GetOrgXY_At(kknn).My_Ya;
-                    cal.m_yb[kknn] = Math.Log10(i);
+                    cal.m_yb[kknn] = Math.Log10(org_xy.GetOrgXY_At(kknn).My_Ya);
                 }
                 kknn++;
             }
@@ -524,13 +498,13 @@ namespace MFI_CS2
         {
             int kknn = 0;
             Double x0 = 0, y0 = 0;
-            int max = 0;
+            int i = 0;
 
-            kknn = (int)(n / 2);
-            max = 1;
-            while (n >= max)
+            kknn = n / 2;
+            i = 1;
+            while (n >= i)
             {
-                if (kknn == max)
+                if (kknn == i)
                 {
                     x0 = org_xy.GetOrgXY_At(kknn).My_X;
                     y0 = org_xy.GetOrgXY_At(kknn).My_Y;
@@ -540,16 +514,16 @@ namespace MFI_CS2
                     x0 = org_xy.GetOrgXY_At(kknn - 1).My_X;
                     y0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
                 }
-                if (org_xy.GetOrgXY_At(max - 1).My_Ya == y0)
+                if (org_xy.GetOrgXY_At(i - 1).My_Ya == y0)
                 {
                     cal.Max = -1;
                     return cal;
                 }
                 Double p, q;
-                p = org_xy.GetOrgXY_At(max - 1).My_Xa;
-                q = org_xy.GetOrgXY_At(max - 1).My_Ya;
-                cal.m_yb[max - 1] = (p - x0) / (q - y0);
-                max++;
+                p = org_xy.GetOrgXY_At(i - 1).My_Xa;
+                q = org_xy.GetOrgXY_At(i - 1).My_Ya;
+                cal.m_yb[i - 1] = (p - x0) / (q - y0);
+                i++;
             }
             cal.Xcc = x0;
             cal.Ycc = y0;
@@ -566,20 +540,20 @@ namespace MFI_CS2
             }
             else
             {
-                kknn = (int)(n / 3);
+                kknn = n / 3;
             }
 
-            Double x0 = org_xy.GetOrgXY_At(kknn - 1).My_Ya; // Y3
-            Double y0 = org_xy.GetOrgXY_At(2 * kknn - 1).My_Ya; // Y6
+            Double y1 = org_xy.GetOrgXY_At(kknn - 1).My_Ya; // Y3
+            Double y2 = org_xy.GetOrgXY_At(2 * kknn - 1).My_Ya; // Y6
             Double x1 = org_xy.GetOrgXY_At(kknn - 1).My_Xa;
-            Double y1 = org_xy.GetOrgXY_At(2 * kknn - 1).My_Xa;
-            Double y4 = f_8y(kknn, f_8x(x1, y1), org_xy);
-            if (x0 + y0 - 2 * y4 == 0)
+            Double x2 = org_xy.GetOrgXY_At(2 * kknn - 1).My_Xa;
+            Double y4 = f_8y(kknn, f_8x(x1, x2), org_xy);
+            if (y1 + y2 - 2 * y4 == 0)
             {
                 cal.Max = -1;
                 return cal;
             }
-            Double cn = (x0 * y0 - Math.Pow(y4, 2)) / (x0 + y0 - 2 * y4);
+            Double cn = (y1 * y2 - Math.Pow(y4, 2)) / (y1 + y2 - 2 * y4);
 
             kknn = 1;
             while (n >= kknn)
@@ -591,14 +565,13 @@ namespace MFI_CS2
                 }
                 if (org_xy.GetOrgXY_At(kknn - 1).My_Ya < 0)
                 {
-                    Double pp = -org_xy.GetOrgXY_At(kknn - 1).My_Ya;
-                    cal.m_yb[kknn - 1] = -(Math.Log10(pp));
+                    cal.m_yb[kknn - 1] = -(Math.Log10(-org_xy.GetOrgXY_At(kknn - 1).My_Ya));
                 }
                 else
                 {
-                    Double pp = org_xy.GetOrgXY_At(kknn - 1).My_Ya;
-                    cal.m_yb[kknn - 1] = Math.Log10(pp);
+                    cal.m_yb[kknn - 1] = Math.Log10(org_xy.GetOrgXY_At(kknn - 1).My_Ya);
                 }
+
                 kknn++;
             }//End Loop
 
@@ -609,9 +582,7 @@ namespace MFI_CS2
 
         private Double f_8x(Double x1, Double x2)
         {
-            #region
             return (Math.Sqrt(x1 * x2));
-            #endregion
         }
 
         private Double f_8y(int ku, Double x, DataList org_xy)
@@ -712,8 +683,7 @@ namespace MFI_CS2
                 {
                     m_Vv[j, kknn] = Math.Pow(x0, j);
                 }
-                Double y0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
-                m_yc[kknn - 1] = y0;
+                m_yc[kknn - 1] = org_xy.GetOrgXY_At(kknn - 1).My_Y;
             }
             return cal;
         }
@@ -753,8 +723,7 @@ namespace MFI_CS2
                     m_Vv[1, kknn] = x0;
                     m_Vv[2, kknn] = 1 / x0;
                 }
-                Double y0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
-                m_yc[kknn - 1] = y0;
+                m_yc[kknn - 1] = org_xy.GetOrgXY_At(kknn - 1).My_Y;
             }
             return cal;
         }
@@ -777,8 +746,7 @@ namespace MFI_CS2
                     m_Vv[1, kknn] = 1 / x0;
                     m_Vv[2, kknn] = 1 / (Math.Pow(x0, 2));
                 }
-                Double y0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
-                m_yc[kknn - 1] = y0;
+                m_yc[kknn - 1] = org_xy.GetOrgXY_At(kknn - 1).My_Y;
             }
             return cal;
         }
@@ -832,7 +800,6 @@ namespace MFI_CS2
                 }
                 else
                 {
-                    y0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
                     if (y0 == 0) Max = -1;
                     m_yc[kknn - 1] = Math.Log10(y0);
                 }
@@ -842,7 +809,6 @@ namespace MFI_CS2
 
         private MFI_Calcu g_7(int n, MFI_Calcu cal, DataList org_xy)
         {
-            Double a = 0;
             for (int kknn = 1; n >= kknn; kknn++)
             {
                 Double x = org_xy.GetOrgXY_At(kknn - 1).My_X;
@@ -850,9 +816,8 @@ namespace MFI_CS2
                 if (x == Xcc) continue; // (X-XC)/(Y-YC) is 0/0 at the centre point (XC, YC)
                 m_Vv[0, kknn] = 1;
                 m_Vv[1, kknn] = x;
-                a = (x - Xcc) / (y - Ycc);
                 if (y == Ycc) Max = -1;
-                m_yc[kknn - 1] = a;
+                m_yc[kknn - 1] = (x - Xcc) / (y - Ycc);
             }
             return cal;
         }
@@ -863,10 +828,9 @@ namespace MFI_CS2
             {
                 Double x0 = org_xy.GetOrgXY_At(kknn - 1).My_X;
                 Double y0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
-                Double cn = Cn;
                 m_Vv[0, kknn] = 1;
                 m_Vv[1, kknn] = x0;
-                m_yc[kknn - 1] = Math.Log10(Math.Abs(y0 - cn));
+                m_yc[kknn - 1] = Math.Log10(Math.Abs(y0 - Cn));
             }
             return cal;
         }
@@ -975,10 +939,9 @@ namespace MFI_CS2
             {
                 Double b1 = org_xy.GetOrgXY_At(kknn - 1).My_X;
                 Double b0 = org_xy.GetOrgXY_At(kknn - 1).My_Y;
-                Double cn = Cn;
                 m_Vv[0, kknn] = 1;
                 m_Vv[1, kknn] = Math.Log10(Math.Abs(b1));
-                m_yc[kknn - 1] = Math.Log10(Math.Abs(b0 - cn));
+                m_yc[kknn - 1] = Math.Log10(Math.Abs(b0 - Cn));
             }
             return cal;
         }
@@ -1045,13 +1008,13 @@ namespace MFI_CS2
             int n = org_xy.Count_OrgXY();
             if (cal.Ma != -1)
             {
-                Double x_max = org_xy.GetOrgXY_At(0).My_X;
-                Double x_min = org_xy.GetOrgXY_At(n - 1).My_X;
-                Double h = (x_min - x_max) / mm;
+                Double x_min = org_xy.GetOrgXY_At(0).My_X;
+                Double x_max = org_xy.GetOrgXY_At(n - 1).My_X;
+                Double h = (x_max - x_min) / mm;
                 for (int i = 0; mm >= i; i++)
                 {
-                    Double x_pt = x_max + h * i;
-                    Double y = get_y(cal.Pattern, cal.Ma, x_max + h * i, cal);
+                    Double x_pt = x_min + h * i;
+                    Double y = get_y(cal.Pattern, cal.Ma, x_pt, cal);
                     GraphXY b = new GraphXY(x_pt, y);
                     graph_xy.add_GraphXY(b);
                 }
@@ -1063,17 +1026,15 @@ namespace MFI_CS2
             int mm = 1000;
             graph_xy.removeGraphXY_AllData();
             int n = org_xy.Count_OrgXY();
+            Double x_min = org_xy.GetOrgXY_At(0).My_X;
+            Double x_max = org_xy.GetOrgXY_At(n - 1).My_X;
+            Double h = (x_max - x_min) / mm;
+            for (int i = 0; mm >= i; i++)
             {
-                Double x_max = org_xy.GetOrgXY_At(0).My_X;
-                Double x_min = org_xy.GetOrgXY_At(n - 1).My_X;
-                Double h = (x_min - x_max) / mm;
-                for (int i = 0; mm >= i; i++)
-                {
-                    Double x_pt = x_max + h * i;
-                    Double y = cal.getAa_At(1) + cal.getAa_At(0) * (x_max + h * i);
-                    GraphXY b = new GraphXY(x_pt, y);
-                    graph_xy.add_GraphXY(b);
-                }
+                Double x_pt = x_min + h * i;
+                Double y = cal.getAa_At(1) + cal.getAa_At(0) * x_pt;
+                GraphXY b = new GraphXY(x_pt, y);
+                graph_xy.add_GraphXY(b);
             }
         }
 
@@ -1130,8 +1091,7 @@ namespace MFI_CS2
             Double kk_f = 0;
             for (int kknn = 0; ma >= kknn; kknn++)
             {
-                Double i = cal.getAa_At(kknn);
-                kk_f += i * Math.Pow(x_pt, kknn);
+                kk_f += cal.getAa_At(kknn) * Math.Pow(x_pt, kknn);
             }
             return kk_f;
         }
@@ -1141,8 +1101,7 @@ namespace MFI_CS2
             Double kk_f = 0;
             for (int kknn = 0; ma >= kknn; kknn++)
             {
-                Double i = cal.getAa_At(kknn);
-                kk_f += i * Math.Pow(x_pt, kknn);
+                kk_f += cal.getAa_At(kknn) * Math.Pow(x_pt, kknn);
             }
             return (1 / kk_f);
         }
@@ -1242,15 +1201,15 @@ namespace MFI_CS2
             Double rr2 = Math.Log10(x_pt);
             for (int kknn = 0; ma >= kknn; kknn++)
             {
-                Double i = cal.getAa_At(kknn);
                 if (rr2 == 0 && kknn > 0)
                 {
                     rr1 = 0;
                 }
                 else
                     rr1 = Math.Pow(rr2, kknn);
-                kk_f += i * rr1;
+                kk_f += cal.getAa_At(kknn) * rr1;
             }
+
             return kk_f;
         }
 
@@ -1261,15 +1220,15 @@ namespace MFI_CS2
             Double rr2 = Math.Log10(x_pt);
             for (int kknn = 0; ma >= kknn; kknn++)
             {
-                Double i = cal.getAa_At(kknn);
                 if (rr2 == 0 && kknn > 0)
                 {
                     rr1 = 0;
                 }
                 else
                     rr1 = Math.Pow(rr2, kknn);
-                kk_f += i * rr1;
+                kk_f += cal.getAa_At(kknn) * rr1;
             }
+
             return (1 / kk_f);
         }
 
