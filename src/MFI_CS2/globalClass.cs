@@ -160,14 +160,14 @@ namespace MFI_CS2
                 Dx.Insert(i, Xa - Xb);
                 SDx += Dx[i];
             }
-            double Dxm = SDx / (double)(n - 1);
+            double Dxm = SDx / (n - 1);
 
             double Ssd = 0.0;
             for (int j = 0; j < (n - 1); j++)
             {
                 Ssd += System.Math.Pow((Dx[j] - Dxm), 2.0);
             }
-            return System.Math.Sqrt(Ssd / (double)(n - 2));
+            return System.Math.Sqrt(Ssd / (n - 2));
         }
 
         // (10) Sd_Log
@@ -183,14 +183,14 @@ namespace MFI_CS2
                 Dlx.Insert(i, System.Math.Log10(Xa / Xb));
                 SDlx += Dlx[i];
             }
-            double Dlxm = SDlx / (double)(n - 1);
+            double Dlxm = SDlx / (n - 1);
 
             double LSum = 0.0;
             for (int j = 0; j < (n - 1); j++)
             {
                 LSum += System.Math.Pow(Dlx[j] - Dlxm, 2.0);
             }
-            return System.Math.Sqrt(LSum / (double)(n - 2));
+            return System.Math.Sqrt(LSum / (n - 2));
         }
 
 
@@ -213,10 +213,8 @@ namespace MFI_CS2
                 /* 補正値 Xa ! Ya が存在しない */
                 for (int j = 0; j < n; j++)
                 {
-                    double Xa = OrgXY[j].My_X;
-                    OrgXY[j].My_Xa = Xa;
-                    double Ya = OrgXY[j].My_Y;
-                    OrgXY[j].My_Ya = Ya;
+                    OrgXY[j].My_Xa = OrgXY[j].My_X;
+                    OrgXY[j].My_Ya = OrgXY[j].My_Y;
                 }
                 return;
             }
@@ -243,8 +241,7 @@ namespace MFI_CS2
 
             for (int j = 1; (n - 1) > j; j++)
             {
-                double Xa = rx + Rd * j;
-                OrgXY[j].My_Xa = Xa;
+                OrgXY[j].My_Xa = rx + Rd * j;
             }
 
         }
@@ -260,24 +257,19 @@ namespace MFI_CS2
             }
             double Rl = Rlz / (n - 1);
             double Ra = System.Math.Pow(10.0, Rl);
-            double ry = OrgXY[0].My_X;
-            OrgXY[0].My_Xa = ry;
-            double ry1 = OrgXY[n - 1].My_X;
-            OrgXY[n - 1].My_Xa = ry1;
+            OrgXY[0].My_Xa = OrgXY[0].My_X;
+            OrgXY[n - 1].My_Xa = OrgXY[n - 1].My_X;
 
             for (int j = 1; j <= (n - 2); j++)
             {
-                double Xa = OrgXY[0].My_Xa * System.Math.Pow(Ra, j);
-                OrgXY[j].My_Xa = Xa;
+                OrgXY[j].My_Xa = OrgXY[0].My_Xa * System.Math.Pow(Ra, j);
             }
         }
 
         private void Equilized_2y(int n)
         {
-            double ryo = OrgXY[0].My_Y;
-            OrgXY[0].My_Ya = ryo;
-            double ryo1 = OrgXY[n - 1].My_Y;
-            OrgXY[n - 1].My_Ya = ryo1;
+            OrgXY[0].My_Ya = OrgXY[0].My_Y;
+            OrgXY[n - 1].My_Ya = OrgXY[n - 1].My_Y;
 
             for (int i = 1; (n - 1) > i; i++)
             {
@@ -290,16 +282,14 @@ namespace MFI_CS2
 
                 if (n <= 3)
                 {
-                    double Yy = OrgXY[i].My_Y;
-                    OrgXY[i].My_Ya = Yy;
+                    OrgXY[i].My_Ya = OrgXY[i].My_Y;
                 }
                 else
                 {
                     double Rc = (Yc) * System.Math.Pow(10.0, 6.0) - (Ya) * System.Math.Pow(10.0, 6.0);
                     double Rd = (Xc) * System.Math.Pow(10.0, 6.0) - (Xb) * System.Math.Pow(10.0, 6.0);
-                    double Xab = Xa - Xb;
-                    double Rya = Ya + (Rc) / (Rd) * Xab;
-                    OrgXY[i].My_Ya = Rya;
+                    OrgXY[i].My_Ya = Ya + Rc / Rd * (Xa - Xb);
+
                 }
             }
         }
