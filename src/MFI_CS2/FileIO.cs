@@ -16,9 +16,8 @@ namespace MFI_CS2
                     MFI_Result r = final.GetList_At(i);
                     int pattern = r.Pattern;
                     int nMa = r.Ma;
-                    string str = r.LocationName;
 
-                    s = string.Format("実験式名:({0})-P{1} = {2}", i + 1, pattern, str);
+                    s = string.Format("実験式名:({0})-P{1} = {2}", i + 1, pattern, r.LocationName);
                     sw.WriteLine(s);
                     sw.WriteLine();
 
@@ -55,9 +54,7 @@ namespace MFI_CS2
                 for (int k = 0; k < n; k++)
                 {
                     XYData d = r.GetOrgData_At(k);
-                    double dx = d.My_X;
-                    double dy = d.My_Y;
-                    s = string.Format("X = {0:0.000000}, Y = {1:0.000000}\n", dx, dy);
+                    s = string.Format("X = {0:0.000000}, Y = {1:0.000000}\n", d.My_X, d.My_Y);
                     sw.WriteLine(s);
                 }
             }
@@ -71,38 +68,32 @@ namespace MFI_CS2
             string s;
             if (pattern == 14)
             {
-                double kf7a = r.GetAA_At(0);
-                s = string.Format("　　　係数 a =  {0:0.000000}", kf7a);
+                s = string.Format("　　　係数 a =  {0:0.000000}", r.GetAA_At(0));
                 sw.WriteLine(s);
-                double kf6a = r.GetAA_At(1);
-                s = string.Format("　　　係数 b =  {0:0.000000}", kf6a);
+                s = string.Format("　　　係数 b =  {0:0.000000}", r.GetAA_At(1));
                 sw.WriteLine(s);
                 s = "----------------------------------------";
                 sw.WriteLine(s);
             }
-            else if (pattern >= 13 || pattern > 0)
+            else if (pattern > 0)
             {
                 MFI_Fomular ap = new MFI_Fomular();
                 for (int j = nMa; 0 <= j; j--)
                 {
-                    string Cn = ap.GetCoName(nMa, j);
-                    double c = r.GetAA_At(j);
-                    s = string.Format("　　　係数 {0} =  {1:0.000000}", Cn, c);
+                    s = string.Format("　　　係数 {0} =  {1:0.000000}", ap.GetCoName(nMa, j), r.GetAA_At(j));
                     sw.WriteLine(s);
                 }
                 if (pattern == 7 || pattern == 12)
                 {   /* パターンの式で C項目がある場合 */
-                    double s2cc = r.Xcc;
-                    s = string.Format("　　　係数 XC = {0:0.000000}", s2cc);
+                    s = string.Format("　　　係数 XC = {0:0.000000}", r.Xcc);
                     sw.WriteLine(s);
-                    double s3ycc = r.Ycc;
-                    s = string.Format("　　　係数 YC = {0:0.000000}", s3ycc);
+                    s = string.Format("　　　係数 YC = {0:0.000000}", r.Ycc);
                     sw.WriteLine(s);
                 }
                 if (pattern == 8 || pattern == 13)
                 {
-                    double CN = r.Cn;
-                    s = string.Format("　　　係数 CN = {0:0.000000}", CN);
+                    s = string.Format("　　　係数 CN = {0:0.000000}", r.Cn);
+
                     sw.WriteLine(s);
                 }
             }
