@@ -1103,7 +1103,7 @@ namespace MFI_CS2
 			
 			// 表示倍率の取得
 			Mag_Data mag;
-			mag = func.GetMagnification(new Size(VSIZE - 2 * displace, HSIZE - 2 * displace), maxmin);
+			mag = func.GetMagnification(new Size(HSIZE - 2 * displace, VSIZE - 2 * displace), maxmin);
 
 			// ビットマップの作成
 			Bitmap bmp = new Bitmap(pictureBox1.Width, pictureBox1.Height);
@@ -1114,8 +1114,7 @@ namespace MFI_CS2
 			Graphics g = Graphics.FromImage(pictureBox1.Image);
 
 			// グラフ用紙の座標変換
-			var pt = new Point();
-			pt = func.TransferPoint(maxmin, mag);
+			var pt = func.TransferPoint(maxmin, mag);
 			
 			// グラフ開始座標
 			g.TranslateTransform(-pt.X, pt.Y);
@@ -1275,10 +1274,7 @@ namespace MFI_CS2
 		{
 			AA_Label.Text = "a = " + cal.getAa_At(0).ToString("0.000000");
 			BB_Label.Text = "b = " + cal.getAa_At(1).ToString("0.000000");
-			Bitmap bmp = new Bitmap(this.pictureBox2.Width, this.pictureBox2.Height);
-			bmp = MFI_CS2.Properties.Resources.F_0;
-
-			return bmp;
+			return MFI_CS2.Properties.Resources.F_0;
 		}
 		
 
@@ -1498,10 +1494,7 @@ namespace MFI_CS2
 			CC_Label.Text = "XC = " + cal.Xcc.ToString("0.000000");
 			DD_Label.Text = "YC = " + cal.Ycc.ToString("0.000000");
 			
-			Bitmap bmp = new Bitmap(this.pictureBox2.Width, this.pictureBox2.Height);
-			bmp = MFI_CS2.Properties.Resources.F7_1;
-
-			return bmp;
+			return MFI_CS2.Properties.Resources.F7_1;
 		}
 
 		//Fa8の場合
@@ -1512,10 +1505,7 @@ namespace MFI_CS2
 			BB_Label.Text = "b = " + cal.getAa_At(0).ToString("0.000000");
 			CC_Label.Text = "CN = " + cal.Cn.ToString("0.000000");
 			
-			Bitmap bmp = new Bitmap(this.pictureBox2.Width, this.pictureBox2.Height);
-			bmp = MFI_CS2.Properties.Resources.F8_1;
-
-			return bmp;
+			return MFI_CS2.Properties.Resources.F8_1;
 		}
 
 		//Fa9の場合
@@ -1658,10 +1648,7 @@ namespace MFI_CS2
 			CC_Label.Text = "XC = " + cal.Xcc.ToString("0.000000");
 			DD_Label.Text = "YC = " + cal.Ycc.ToString("0.000000");
 			
-			Bitmap bmp = new Bitmap(this.pictureBox2.Width, this.pictureBox2.Height);
-			bmp = MFI_CS2.Properties.Resources.F12_1;
-
-			return bmp;
+			return MFI_CS2.Properties.Resources.F12_1;
 		}
 
 		//Fa13の場合
@@ -1672,18 +1659,15 @@ namespace MFI_CS2
 			BB_Label.Text = "b = " + cal.getAa_At(0).ToString("0.000000");
 			CC_Label.Text = "CN = " + cal.Cn.ToString("0.000000");
 			
-			Bitmap bmp = new Bitmap(this.pictureBox2.Width, this.pictureBox2.Height);
-			bmp = MFI_CS2.Properties.Resources.F13_1;
-
-			return bmp;
+			return MFI_CS2.Properties.Resources.F13_1;
 		}
 		#endregion
 
 		#region 計算ボタンを押した時の処理
 		private void Cal_Button_Click(object sender, EventArgs e)
 		{
-			double x;
-			x = 0;
+			double y;
+			y = 0;
 
 			if (cal.Count_Aa() > 0)
 			{
@@ -1691,7 +1675,7 @@ namespace MFI_CS2
 				{
 					if (平均法radioButton.Checked == true)
 					{
-						x = cal.getAa_At(1) + cal.getAa_At(0) * System.Double.Parse(this.X_TextBox.Text);	//double型に変換
+						y = cal.getAa_At(1) + cal.getAa_At(0) * System.Double.Parse(this.X_TextBox.Text);	//double型に変換
 					}
 
 					if (最小二乗法Radio.Checked == true)
@@ -1707,10 +1691,10 @@ namespace MFI_CS2
 							formularNo = 1;
 							maNo = 1;
 						}
-						x = cal.get_y(formularNo, maNo, System.Double.Parse(this.X_TextBox.Text), cal);
+						y = cal.get_y(formularNo, maNo, System.Double.Parse(this.X_TextBox.Text), cal);
 					}
 
-					Y_Label.Text = x.ToString("0.0000");
+					Y_Label.Text = y.ToString("0.0000");
 
 				}
 				catch
