@@ -93,7 +93,6 @@ namespace MFI_CS2
                 if (pattern == 8 || pattern == 13)
                 {
                     s = string.Format("　　　係数 CN = {0:0.000000}", r.Cn);
-
                     sw.WriteLine(s);
                 }
             }

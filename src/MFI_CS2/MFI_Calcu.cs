@@ -571,7 +571,6 @@ namespace MFI_CS2
                 {
                     cal.m_yb[kknn - 1] = Math.Log10(org_xy.GetOrgXY_At(kknn - 1).My_Ya);
                 }
-
                 kknn++;
             }//End Loop
 
@@ -1209,7 +1208,6 @@ namespace MFI_CS2
                     rr1 = Math.Pow(rr2, kknn);
                 kk_f += cal.getAa_At(kknn) * rr1;
             }
-
             return kk_f;
         }
 
@@ -1228,7 +1226,6 @@ namespace MFI_CS2
                     rr1 = Math.Pow(rr2, kknn);
                 kk_f += cal.getAa_At(kknn) * rr1;
             }
-
             return (1 / kk_f);
         }
 

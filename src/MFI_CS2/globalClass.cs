@@ -289,7 +289,6 @@ namespace MFI_CS2
                     double Rc = (Yc) * System.Math.Pow(10.0, 6.0) - (Ya) * System.Math.Pow(10.0, 6.0);
                     double Rd = (Xc) * System.Math.Pow(10.0, 6.0) - (Xb) * System.Math.Pow(10.0, 6.0);
                     OrgXY[i].My_Ya = Ya + Rc / Rd * (Xa - Xb);
-
                 }
             }
         }
